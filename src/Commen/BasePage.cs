@@ -9,6 +9,7 @@ namespace SessionApp.Commen
     {
         protected override void OnInit(EventArgs e)
         {
+            base.OnInit(e);
         }
 
         //定义一个属性将Session里的值转成强类型对象
